@@ -49,11 +49,11 @@ public class arabahareket : MonoBehaviour
         {
             transform.Rotate(new Vector3(0, 2.5f, 0));
         }
-        // Past x -230 the car slows by 15 per second each step, and Win is scheduled again every
+        // Past x -230 the car slows by 15 per second to a stop, and Win is scheduled again every
         // step while it stays there.
         if (transform.position.x < -230)
         {
-            Speed -= 15*Time.deltaTime;
+            Speed = System.Math.Max(0, Speed - 15*Time.deltaTime);
             Invoke("Win", 1f);
         }
    
